@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+
+namespace EncryptionCore
+{
+    [Serializable]
+    public class KeyStoresCollection
+    {
+        public List<KeyStore> KeyStores;
+
+        public KeyStoresCollection()
+        {
+            KeyStores = new List<KeyStore>();
+        }
+
+        public KeyStore this[string keyname]
+        {
+            get
+            {
+                KeyStore key = null;
+                for (int i = 0; i < KeyStores.Count; i++)
+                {
+                    if (KeyStores[i].KeyName == keyname)
+                    {
+                        key = KeyStores[i];
+                        break;
+                    }
+                }
+
+                return key;
+            }
+            set
+            {
+                for (int i = 0; i < KeyStores.Count; i++)
+                {
+                    if (KeyStores[i].KeyName == keyname)
+                    {
+                        KeyStores[i] = value;
+                    }
+                }
+            }
+        }
+
+        public static void SaveKeyStoreCollection(string filename, string password, KeyStoresCollection keycollection)
+        {
+            keycollection.EncryptKeyStore(password);
+            Utility.WriteToXmlZipFile(filename, keycollection);
+        }
+
+        public static KeyStoresCollection LoadKeyStoreCollection(string filename, string password)
+        {
+            KeyStoresCollection keycollection = Utility.ReadFromXmlZipFile<KeyStoresCollection>(filename);
+            keycollection.DecryptKeyStore(password);
+
+            return keycollection;
+        }
+
+        private void EncryptKeyStore(string password)
+        {
+            foreach (KeyStore k in KeyStores)
+            {
+                for (int i = 0; i < k.CapsKeys.Count; i++)
+                {
+                    string output = Utility.GetHexString(Utility.encryptDectpt(k.CapsKeys[i], password));
+                    k.CapsKeys[i] = output;
+                }
+
+                for (int i = 0; i < k.LowerKeys.Count; i++)
+                {
+                    string output = Utility.GetHexString(Utility.encryptDectpt(k.LowerKeys[i], password));
+                    k.LowerKeys[i] = output;
+                }
+
+                for (int i = 0; i < k.NumberKeys.Count; i++)
+                {
+                    string output = Utility.GetHexString(Utility.encryptDectpt(k.NumberKeys[i], password));
+                    k.NumberKeys[i] = output;
+                }
+            }
+        }
+
+        private void DecryptKeyStore(string password)
+        {
+            foreach (KeyStore k in KeyStores)
+            {
+                for (int i = 0; i < k.CapsKeys.Count; i++)
+                {
+                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.CapsKeys[i]), password);
+                    k.CapsKeys[i] = output;
+                }
+
+                for (int i = 0; i < k.LowerKeys.Count; i++)
+                {
+                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.LowerKeys[i]), password);
+                    k.LowerKeys[i] = output;
+                }
+
+                for (int i = 0; i < k.NumberKeys.Count; i++)
+                {
+                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.NumberKeys[i]), password);
+                    k.NumberKeys[i] = output;
+                }
+            }
+        }
+        
+    }
+}
