@@ -24,8 +24,8 @@ namespace EncryptionTesting.Tests
             form.GetType().GetMethod(handler, Members).Invoke(form, new object[] { null, EventArgs.Empty });
 
         /// <summary>
-        /// Clicks a handler and answers the dialog it opens: answer, or else closing it. Returns the
-        /// text of a MessageBox it showed (Mono keeps it in msgbox_text), or null.
+        /// Clicks a handler and answers the first dialog it opens with answer, and closes any other.
+        /// Returns the text of the last MessageBox it showed (Mono keeps it in msgbox_text), or null.
         /// </summary>
         public string Click(string handler, Action<Form> answer = null)
         {
@@ -37,12 +37,10 @@ namespace EncryptionTesting.Tests
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != App && f.Visible);
                     if (dialog == null)
                         return;
-                    timer.Stop();
-                    shown = dialog.GetType().GetField("msgbox_text", Members)?.GetValue(dialog) as string;
-                    if (answer != null)
-                        answer(dialog);
-                    else
-                        dialog.Close();
+                    shown = dialog.GetType().GetField("msgbox_text", Members)?.GetValue(dialog) as string ?? shown;
+                    Action<Form> first = answer ?? (form => form.Close());
+                    answer = null;
+                    first(dialog);
                 };
                 timer.Start();
                 Click(App, handler);

@@ -114,7 +114,7 @@ namespace EncryptionTesting.Tests
                     driver.AddKey("First");
                     driver.AddKey("Second");
                     saved = driver.Get<KeyStoresCollection>("keysCollection").KeyStores.Select(k => k.KeyView()).ToArray();
-                    driver.Click("buttonSaveStore_Click", AppDriver.Choose(driver.Get<SaveFileDialog>("saveFileDialog1"), file));
+                    Assert.Null(driver.Click("buttonSaveStore_Click", AppDriver.Choose(driver.Get<SaveFileDialog>("saveFileDialog1"), file)));
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("listBoxKeyStores"));
                 }
                 Assert.Equal(new byte[] { 0x1f, 0x8b }, File.ReadAllBytes(file).Take(2));
@@ -123,7 +123,7 @@ namespace EncryptionTesting.Tests
                 {
                     driver.Click("buttonBrowseKSFileName_Click", AppDriver.Choose(driver.Get<OpenFileDialog>("openFileDialog1"), file));
                     Assert.Equal(file, driver.Get<TextBox>("textBoxKeyStoreFileName").Text);
-                    driver.Click("buttonLoadKeyStore_Click");
+                    Assert.Null(driver.Click("buttonLoadKeyStore_Click"));
 
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("listBoxKeyStores"));
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("comboBoxSQLKeyName"));
