@@ -50,7 +50,7 @@ static class Tds
                 {
                     case 0x12: Send(stream, Prelogin()); break;
                     case 0x10: Send(stream, Login(body)); break;
-                    case 0x01: Send(stream, Run(db, Encoding.Unicode.GetString(body, HeadersLength(body), body.Length - HeadersLength(body)), new())); break;
+                    case 0x01: Send(stream, Run(db, Encoding.Unicode.GetString(body[HeadersLength(body)..]), new())); break;
                     case 0x03: Send(stream, Rpc(db, body)); break;
                     default: return;
                 }

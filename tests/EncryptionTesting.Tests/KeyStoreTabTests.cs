@@ -98,6 +98,12 @@ namespace EncryptionTesting.Tests
                 driver.AddKey("Only");
                 Assert.Equal("Please Enter Key Name and generate keys first", driver.Click("buttonAddKey_Click"));
                 Assert.Equal("Select from list box to remove key", driver.Click("buttonDeleteKay_Click"));
+
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, "not a key store");
+                driver.Click("buttonBrowseKSFileName_Click", AppDriver.Choose(driver.Get<OpenFileDialog>("openFileDialog1"), file));
+                Assert.False(string.IsNullOrEmpty(driver.Click("buttonLoadKeyStore_Click")));
+                File.Delete(file);
                 Assert.Equal(new[] { "Only" }, driver.Items("listBoxKeyStores"));
             }
         }
@@ -128,27 +134,6 @@ namespace EncryptionTesting.Tests
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("listBoxKeyStores"));
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("comboBoxSQLKeyName"));
                     Assert.Equal(saved, driver.Get<KeyStoresCollection>("keysCollection").KeyStores.Select(k => k.KeyView()));
-                }
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void LoadingAFileThatIsNoKeyStoreShowsItsError()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(file, "not a key store");
-                using (var driver = new AppDriver())
-                {
-                    driver.AddKey("Kept");
-                    driver.Click("buttonBrowseKSFileName_Click", AppDriver.Choose(driver.Get<OpenFileDialog>("openFileDialog1"), file));
-                    Assert.False(string.IsNullOrEmpty(driver.Click("buttonLoadKeyStore_Click")));
-                    Assert.Equal(new[] { "Kept" }, driver.Items("listBoxKeyStores"));
                 }
             }
             finally
