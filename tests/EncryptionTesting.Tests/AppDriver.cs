@@ -25,16 +25,22 @@ namespace EncryptionTesting.Tests
 
         /// <summary>
         /// Clicks a handler and answers the first dialog it opens with answer, and closes any other.
-        /// Returns the text of the last MessageBox it showed (Mono keeps it in msgbox_text), or null.
+        /// Returns the text of the last MessageBox it showed, or null.
         /// </summary>
-        public string Click(string handler, Action<Form> answer = null)
+        public string Click(string handler, Action<Form> answer = null) => Answering(App, answer, () => Click(App, handler));
+
+        /// <summary>
+        /// Runs run while answering the first visible form other than except with answer, and closing
+        /// any later one. Returns the text of the last MessageBox shown (Mono keeps it in msgbox_text).
+        /// </summary>
+        public static string Answering(Form except, Action<Form> answer, Action run)
         {
             string shown = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != App && f.Visible);
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != except && f.Visible);
                     if (dialog == null)
                         return;
                     shown = dialog.GetType().GetField("msgbox_text", Members)?.GetValue(dialog) as string ?? shown;
@@ -43,7 +49,7 @@ namespace EncryptionTesting.Tests
                     first(dialog);
                 };
                 timer.Start();
-                Click(App, handler);
+                run();
             }
             return shown;
         }

@@ -16,21 +16,12 @@ namespace EncryptionTesting.Tests
         {
             string title = null;
             string[] tabs = null;
-            using (var timer = new Timer { Interval = 100 })
+            AppDriver.Answering(null, form =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    var form = Application.OpenForms.OfType<EncryptionTestApp>().FirstOrDefault(f => f.Visible);
-                    if (form == null)
-                        return;
-                    timer.Stop();
-                    title = form.Text;
-                    tabs = AppDriver.Field<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-                    form.Close();
-                };
-                timer.Start();
-                typeof(EncryptionTestApp).Assembly.EntryPoint.Invoke(null, null);
-            }
+                title = form.Text;
+                tabs = AppDriver.Field<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+                form.Close();
+            }, () => typeof(EncryptionTestApp).Assembly.EntryPoint.Invoke(null, null));
             Assert.Equal("Encryption Test App", title);
             Assert.Equal(new[] { "KeyStore", "Local Encryption", "SQL Example" }, tabs);
         }
