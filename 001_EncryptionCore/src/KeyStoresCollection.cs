@@ -44,7 +44,15 @@ namespace EncryptionCore
         public static void SaveKeyStoreCollection(string filename, string password, KeyStoresCollection keycollection)
         {
             keycollection.EncryptKeyStore(password);
-            Utility.WriteToXmlZipFile(filename, keycollection);
+            try
+            {
+                Utility.WriteToXmlZipFile(filename, keycollection);
+            }
+            finally
+            {
+                // The wheels are encrypted in place for writing; the caller keeps its plain keys.
+                keycollection.DecryptKeyStore(password);
+            }
         }
 
         public static KeyStoresCollection LoadKeyStoreCollection(string filename, string password)

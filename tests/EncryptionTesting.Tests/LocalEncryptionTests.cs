@@ -76,6 +76,7 @@ namespace EncryptionTesting.Tests
                 store.KeyStores.Add(Utility.KeyBuilder(32, "Saved", "seed"));
                 string wheels = store.KeyStores[0].KeyView();
                 KeyStoresCollection.SaveKeyStoreCollection(file, "right passphrase", store);
+                Assert.Equal(wheels, store.KeyStores[0].KeyView());
 
                 Assert.Equal(wheels, KeyStoresCollection.LoadKeyStoreCollection(file, "right passphrase")["Saved"].KeyView());
                 Assert.NotEqual(wheels, KeyStoresCollection.LoadKeyStoreCollection(file, "wrong passphrase")["Saved"].KeyView());
