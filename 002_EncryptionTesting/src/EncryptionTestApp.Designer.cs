@@ -44,6 +44,8 @@ namespace EncryptionTesting
             this.buttonBrowseKSFileName = new System.Windows.Forms.Button();
             this.textBoxKeyStoreFileName = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
+            this.textBoxKeyStorePassphrase = new System.Windows.Forms.TextBox();
+            this.label8 = new System.Windows.Forms.Label();
             this.tabPageLocalEnc = new System.Windows.Forms.TabPage();
             this.buttonDecrypt = new System.Windows.Forms.Button();
             this.buttonEncrypt = new System.Windows.Forms.Button();
@@ -101,6 +103,8 @@ namespace EncryptionTesting
             this.tabPageKeyStore.Controls.Add(this.buttonBrowseKSFileName);
             this.tabPageKeyStore.Controls.Add(this.textBoxKeyStoreFileName);
             this.tabPageKeyStore.Controls.Add(this.label1);
+            this.tabPageKeyStore.Controls.Add(this.textBoxKeyStorePassphrase);
+            this.tabPageKeyStore.Controls.Add(this.label8);
             this.tabPageKeyStore.Location = new System.Drawing.Point(4, 22);
             this.tabPageKeyStore.Name = "tabPageKeyStore";
             this.tabPageKeyStore.Padding = new System.Windows.Forms.Padding(3);
@@ -235,6 +239,23 @@ namespace EncryptionTesting
             this.label1.Size = new System.Drawing.Size(72, 13);
             this.label1.TabIndex = 0;
             this.label1.Text = "KeyStore File:";
+            // 
+            // textBoxKeyStorePassphrase
+            // 
+            this.textBoxKeyStorePassphrase.Location = new System.Drawing.Point(86, 55);
+            this.textBoxKeyStorePassphrase.Name = "textBoxKeyStorePassphrase";
+            this.textBoxKeyStorePassphrase.PasswordChar = '*';
+            this.textBoxKeyStorePassphrase.Size = new System.Drawing.Size(471, 20);
+            this.textBoxKeyStorePassphrase.TabIndex = 15;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(17, 58);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(63, 13);
+            this.label8.TabIndex = 14;
+            this.label8.Text = "Passphrase:";
             // 
             // tabPageLocalEnc
             // 
@@ -468,6 +489,8 @@ namespace EncryptionTesting
         private System.Windows.Forms.Button buttonBrowseKSFileName;
         private System.Windows.Forms.TextBox textBoxKeyStoreFileName;
         private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox textBoxKeyStorePassphrase;
+        private System.Windows.Forms.Label label8;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.Button buttonLoadKeyStore;

@@ -23,6 +23,10 @@ namespace EncryptionTesting
         /// True only between Generate and Add, so one generated key is added at most once.
         /// </summary>
         Boolean currentKeyGenerated = false; 
+        /// <summary>
+        /// The key Generate made, kept apart from the current key that the combo boxes set.
+        /// </summary>
+        KeyStore generatedKey;
         String ConnectionString = "";
         public EncryptionTestApp()
         {
@@ -38,7 +42,7 @@ namespace EncryptionTesting
                 MessageBox.Show("Please Enter Key Name to generate keys for.");
                 return;
             }
-            currentLocalkey = Utility.KeyBuilder(32, textBoxKeyStoreName.Text, "GalbetiaCore");
+            currentLocalkey = generatedKey = Utility.KeyBuilder(32, textBoxKeyStoreName.Text, "GalbetiaCore");
             richTextBoxKeyContent.Text = currentLocalkey.KeyView(); 
             currentKeyGenerated = true; 
         }
@@ -50,7 +54,7 @@ namespace EncryptionTesting
                 MessageBox.Show("Please Enter Key Name and generate keys first"); 
                 return; 
             }
-            keysCollection.KeyStores.Add(currentLocalkey);
+            keysCollection.KeyStores.Add(generatedKey);
             // Clearing the flag makes a second Add click ask for a new key instead of adding the
             // same instance again.
             currentKeyGenerated = false; 
@@ -115,9 +119,9 @@ namespace EncryptionTesting
             {
                 try
                 {
-                    // Load and save must use the same passphrase, or the file written here cannot
-                    // be read back.
-                    keysCollection = KeyStoresCollection.LoadKeyStoreCollection(KeyStoreFileName, "KEYSTORE_PASSPHRASE");
+                    // The passphrase typed here must be the one the file was saved with, or its
+                    // wheels come back wrong.
+                    keysCollection = KeyStoresCollection.LoadKeyStoreCollection(KeyStoreFileName, textBoxKeyStorePassphrase.Text);
                     RefreshKeyStoreList();
                 }
                 catch (Exception ex)
@@ -134,10 +138,10 @@ namespace EncryptionTesting
                 KeyStoreFileName = saveFileDialog1.FileName;
                 try
                 {
-                    KeyStoresCollection.SaveKeyStoreCollection(KeyStoreFileName, "KEYSTORE_PASSPHRASE", keysCollection);
+                    KeyStoresCollection.SaveKeyStoreCollection(KeyStoreFileName, textBoxKeyStorePassphrase.Text, keysCollection);
                     // Reading the file back right after saving makes the lists show what the file
                     // actually holds, and a file that cannot be read back is reported at once.
-                    keysCollection = KeyStoresCollection.LoadKeyStoreCollection(KeyStoreFileName, "KEYSTORE_PASSPHRASE");
+                    keysCollection = KeyStoresCollection.LoadKeyStoreCollection(KeyStoreFileName, textBoxKeyStorePassphrase.Text);
                     RefreshKeyStoreList();
                 }
                 catch (Exception ex)
@@ -181,18 +185,17 @@ namespace EncryptionTesting
 
                 localfpe = new FastFPEncrypt(currentLocalkey);
                 String encText = localfpe.Encrypt(textBoxSQLPlaintext.Text);
-                SqlConnection conn = new SqlConnection(ConnectionString);
-                SqlCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "insert into ENCTesting (ENCRYPTED_VALUE) values (@ENCTEXT)";
-                // The ciphertext goes in as a parameter, so the SQL text never contains the value.
-                cmd.Parameters.AddWithValue("@ENCTEXT", encText);
-                // The log is appended to here, while a search replaces it.
-                richTextBoxSQLResults.Text += cmd.CommandText + "\r\n\r\n" + cmd.Parameters[0].ParameterName + ": " + cmd.Parameters[0].SqlValue.ToString();
-                conn.Open();
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-                conn.Close();
-                conn.Dispose();
+                using (SqlConnection conn = new SqlConnection(ConnectionString))
+                using (SqlCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "insert into ENCTesting (ENCRYPTED_VALUE) values (@ENCTEXT)";
+                    // The ciphertext goes in as a parameter, so the SQL text never contains the value.
+                    cmd.Parameters.AddWithValue("@ENCTEXT", encText);
+                    // The log is appended to here, while a search replaces it.
+                    richTextBoxSQLResults.Text += cmd.CommandText + "\r\n\r\n" + cmd.Parameters[0].ParameterName + ": " + cmd.Parameters[0].SqlValue.ToString();
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
 
             }
             catch (Exception ex)
@@ -223,28 +226,27 @@ namespace EncryptionTesting
 
                 localfpe = new FastFPEncrypt(currentLocalkey);
                 String encText = localfpe.Encrypt(textBoxSQLPlaintext.Text);
-                SqlConnection conn = new SqlConnection(ConnectionString);
-                SqlCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "SELECT * FROM ENCTesting WHERE ENCRYPTED_VALUE = @ENCTEXT";
-                cmd.Parameters.AddWithValue("@ENCTEXT", encText);
-                StringBuilder sb = new StringBuilder(); 
-                sb.AppendLine(cmd.CommandText);
-                sb.AppendLine();
-                sb.AppendLine(); 
-                sb.AppendLine(cmd.Parameters[0].ParameterName + ": " + cmd.Parameters[0].SqlValue.ToString());
-                
-                DataTable qResult = new DataTable(); 
-                conn.Open();
-                // The DataTable copies every row before the connection is closed, so the grid
-                // keeps its data afterwards.
-                qResult.Load(cmd.ExecuteReader());  
-                dataGridView1.DataSource = qResult;
-                cmd.Dispose();
-                conn.Close();
-                conn.Dispose();
+                using (SqlConnection conn = new SqlConnection(ConnectionString))
+                using (SqlCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT * FROM ENCTesting WHERE ENCRYPTED_VALUE = @ENCTEXT";
+                    cmd.Parameters.AddWithValue("@ENCTEXT", encText);
+                    StringBuilder sb = new StringBuilder(); 
+                    sb.AppendLine(cmd.CommandText);
+                    sb.AppendLine();
+                    sb.AppendLine(); 
+                    sb.AppendLine(cmd.Parameters[0].ParameterName + ": " + cmd.Parameters[0].SqlValue.ToString());
+                    
+                    DataTable qResult = new DataTable(); 
+                    conn.Open();
+                    // The DataTable copies every row before the connection is closed, so the grid
+                    // keeps its data afterwards.
+                    qResult.Load(cmd.ExecuteReader());  
+                    dataGridView1.DataSource = qResult;
 
-                // Written last, so the log changes only after the query has succeeded.
-                richTextBoxSQLResults.Text = sb.ToString(); 
+                    // Written last, so the log changes only after the query has succeeded.
+                    richTextBoxSQLResults.Text = sb.ToString(); 
+                }
 
             }
             catch (Exception ex)

@@ -111,15 +111,18 @@ namespace EncryptionTesting.Tests
                     driver.AddKey("First");
                     driver.AddKey("Second");
                     saved = driver.Get<KeyStoresCollection>("keysCollection").KeyStores.Select(k => k.KeyView()).ToArray();
+                    driver.Get<TextBox>("textBoxKeyStorePassphrase").Text = "typed passphrase";
                     Assert.Null(driver.Click("buttonSaveStore_Click", AppDriver.Choose(driver.Get<SaveFileDialog>("saveFileDialog1"), file)));
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("listBoxKeyStores"));
                 }
                 Assert.Equal(new byte[] { 0x1f, 0x8b }, File.ReadAllBytes(file).Take(2));
+                Assert.Equal(saved, KeyStoresCollection.LoadKeyStoreCollection(file, "typed passphrase").KeyStores.Select(k => k.KeyView()));
 
                 using (var driver = new AppDriver())
                 {
                     driver.Click("buttonBrowseKSFileName_Click", AppDriver.Choose(driver.Get<OpenFileDialog>("openFileDialog1"), file));
                     Assert.Equal(file, driver.Get<TextBox>("textBoxKeyStoreFileName").Text);
+                    driver.Get<TextBox>("textBoxKeyStorePassphrase").Text = "typed passphrase";
                     Assert.Null(driver.Click("buttonLoadKeyStore_Click"));
 
                     Assert.Equal(new[] { "First", "Second" }, driver.Items("listBoxKeyStores"));
