@@ -69,19 +69,19 @@ namespace EncryptionCore
             {
                 for (int i = 0; i < k.CapsKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.encryptDectpt(k.CapsKeys[i], password));
+                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.CapsKeys[i], password));
                     k.CapsKeys[i] = output;
                 }
 
                 for (int i = 0; i < k.LowerKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.encryptDectpt(k.LowerKeys[i], password));
+                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.LowerKeys[i], password));
                     k.LowerKeys[i] = output;
                 }
 
                 for (int i = 0; i < k.NumberKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.encryptDectpt(k.NumberKeys[i], password));
+                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.NumberKeys[i], password));
                     k.NumberKeys[i] = output;
                 }
             }
@@ -93,19 +93,19 @@ namespace EncryptionCore
             {
                 for (int i = 0; i < k.CapsKeys.Count; i++)
                 {
-                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.CapsKeys[i]), password);
+                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.CapsKeys[i]), password);
                     k.CapsKeys[i] = output;
                 }
 
                 for (int i = 0; i < k.LowerKeys.Count; i++)
                 {
-                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.LowerKeys[i]), password);
+                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.LowerKeys[i]), password);
                     k.LowerKeys[i] = output;
                 }
 
                 for (int i = 0; i < k.NumberKeys.Count; i++)
                 {
-                    string output = Utility.encryptDectpt(Utility.GetStringFromHex(k.NumberKeys[i]), password);
+                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.NumberKeys[i]), password);
                     k.NumberKeys[i] = output;
                 }
             }

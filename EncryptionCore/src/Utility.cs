@@ -34,16 +34,16 @@ namespace EncryptionCore
             using (RandomNumberGenerator rand = RandomNumberGenerator.Create())
             {
                 //Do key build loop
-                int lcc = 0;
+                int randomIndex = 0;
 
                 if (keyType == 0)
                 {//numbers
                     for (int i = 0; i < 10;)
                     {
-                        lcc = NextRandom(rand, 10);
-                        if (!key.Contains(lcc.ToString()))
+                        randomIndex = NextRandom(rand, 10);
+                        if (!key.Contains(randomIndex.ToString()))
                         {
-                            key += lcc.ToString();
+                            key += randomIndex.ToString();
                             i++;
                         }
                     }
@@ -53,10 +53,10 @@ namespace EncryptionCore
                 {//lower
                     for (int i = 0; i < 26;)
                     {
-                        lcc = NextRandom(rand, 26);
-                        if (!key.Contains((char)(97 + (byte)lcc)))
+                        randomIndex = NextRandom(rand, 26);
+                        if (!key.Contains((char)(97 + (byte)randomIndex)))
                         {
-                            key += ((char)(97 + (byte)lcc)).ToString();
+                            key += ((char)(97 + (byte)randomIndex)).ToString();
                             i++;
                         }
                     }
@@ -66,10 +66,10 @@ namespace EncryptionCore
                 {//caps
                     for (int i = 0; i < 26;)
                     {
-                        lcc = NextRandom(rand, 26);
-                        if (!key.Contains((char)(65 + (byte)lcc)))
+                        randomIndex = NextRandom(rand, 26);
+                        if (!key.Contains((char)(65 + (byte)randomIndex)))
                         {
-                            key += ((char)(65 + (byte)lcc)).ToString();
+                            key += ((char)(65 + (byte)randomIndex)).ToString();
                             i++;
                         }
                     }
@@ -92,7 +92,7 @@ namespace EncryptionCore
             return buffer[0] % maxValue;
         }
 
-        public static string encryptDectpt(string inp, string seed)
+        public static string EncryptDecrypt(string inp, string seed)
         {//not secure at all but works for the use case of this
             string problemkey = "SALT_PREFIX_PLACEHOLDER" + seed + "SALT_SUFFIX_PLACEHOLDER";
             char[] pkey = problemkey.ToArray();

@@ -36,7 +36,7 @@ namespace EncryptionTesting
             this.label4 = new System.Windows.Forms.Label();
             this.textBoxKeyStoreName = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.buttonDeleteKay = new System.Windows.Forms.Button();
+            this.buttonDeleteKey = new System.Windows.Forms.Button();
             this.buttonAddKey = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.listBoxKeyStores = new System.Windows.Forms.ListBox();
@@ -95,7 +95,7 @@ namespace EncryptionTesting
             this.tabPageKeyStore.Controls.Add(this.label4);
             this.tabPageKeyStore.Controls.Add(this.textBoxKeyStoreName);
             this.tabPageKeyStore.Controls.Add(this.label3);
-            this.tabPageKeyStore.Controls.Add(this.buttonDeleteKay);
+            this.tabPageKeyStore.Controls.Add(this.buttonDeleteKey);
             this.tabPageKeyStore.Controls.Add(this.buttonAddKey);
             this.tabPageKeyStore.Controls.Add(this.label2);
             this.tabPageKeyStore.Controls.Add(this.listBoxKeyStores);
@@ -166,15 +166,15 @@ namespace EncryptionTesting
             this.label3.TabIndex = 8;
             this.label3.Text = "Key Name:";
             // 
-            // buttonDeleteKay
+            // buttonDeleteKey
             // 
-            this.buttonDeleteKay.Location = new System.Drawing.Point(575, 91);
-            this.buttonDeleteKay.Name = "buttonDeleteKay";
-            this.buttonDeleteKay.Size = new System.Drawing.Size(75, 23);
-            this.buttonDeleteKay.TabIndex = 7;
-            this.buttonDeleteKay.Text = "Delete";
-            this.buttonDeleteKay.UseVisualStyleBackColor = true;
-            this.buttonDeleteKay.Click += new System.EventHandler(this.buttonDeleteKay_Click);
+            this.buttonDeleteKey.Location = new System.Drawing.Point(575, 91);
+            this.buttonDeleteKey.Name = "buttonDeleteKey";
+            this.buttonDeleteKey.Size = new System.Drawing.Size(75, 23);
+            this.buttonDeleteKey.TabIndex = 7;
+            this.buttonDeleteKey.Text = "Delete";
+            this.buttonDeleteKey.UseVisualStyleBackColor = true;
+            this.buttonDeleteKey.Click += new System.EventHandler(this.buttonDeleteKey_Click);
             // 
             // buttonAddKey
             // 
@@ -496,7 +496,7 @@ namespace EncryptionTesting
         private System.Windows.Forms.Button buttonLoadKeyStore;
         private System.Windows.Forms.ListBox listBoxKeyStores;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button buttonDeleteKay;
+        private System.Windows.Forms.Button buttonDeleteKey;
         private System.Windows.Forms.Button buttonAddKey;
         private System.Windows.Forms.Button buttonSaveStore;
         private System.Windows.Forms.Button buttonGenerateKey;

@@ -89,7 +89,7 @@ namespace EncryptionTesting
             }
         }
 
-        private void buttonDeleteKay_Click(object sender, EventArgs e)
+        private void buttonDeleteKey_Click(object sender, EventArgs e)
         {
             if (listBoxKeyStores.SelectedItem == null)
             {

@@ -68,7 +68,7 @@ namespace EncryptionTesting.Tests
                 driver.AddKey("First");
                 driver.AddKey("Second");
                 driver.Get<ListBox>("listBoxKeyStores").SelectedIndex = 0;
-                driver.Click("buttonDeleteKay_Click");
+                driver.Click("buttonDeleteKey_Click");
 
                 Assert.Equal(new[] { "Second" }, driver.Items("listBoxKeyStores"));
                 Assert.Equal(new[] { "Second" }, driver.Items("comboBoxSelectedKey"));
@@ -88,7 +88,7 @@ namespace EncryptionTesting.Tests
                 Assert.Equal("Please Enter Key Name and generate keys first", driver.Click("buttonAddKey_Click"));
                 driver.AddKey("Only");
                 Assert.Equal("Please Enter Key Name and generate keys first", driver.Click("buttonAddKey_Click"));
-                Assert.Equal("Select from list box to remove key", driver.Click("buttonDeleteKay_Click"));
+                Assert.Equal("Select from list box to remove key", driver.Click("buttonDeleteKey_Click"));
 
                 string file = Path.GetTempFileName();
                 File.WriteAllText(file, "not a key store");
