@@ -69,20 +69,17 @@ namespace EncryptionCore
             {
                 for (int i = 0; i < k.CapsKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.CapsKeys[i], password));
-                    k.CapsKeys[i] = output;
+                    k.CapsKeys[i] = Utility.GetHexString(Utility.EncryptDecrypt(k.CapsKeys[i], password));
                 }
 
                 for (int i = 0; i < k.LowerKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.LowerKeys[i], password));
-                    k.LowerKeys[i] = output;
+                    k.LowerKeys[i] = Utility.GetHexString(Utility.EncryptDecrypt(k.LowerKeys[i], password));
                 }
 
                 for (int i = 0; i < k.NumberKeys.Count; i++)
                 {
-                    string output = Utility.GetHexString(Utility.EncryptDecrypt(k.NumberKeys[i], password));
-                    k.NumberKeys[i] = output;
+                    k.NumberKeys[i] = Utility.GetHexString(Utility.EncryptDecrypt(k.NumberKeys[i], password));
                 }
             }
         }
@@ -93,20 +90,17 @@ namespace EncryptionCore
             {
                 for (int i = 0; i < k.CapsKeys.Count; i++)
                 {
-                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.CapsKeys[i]), password);
-                    k.CapsKeys[i] = output;
+                    k.CapsKeys[i] = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.CapsKeys[i]), password);
                 }
 
                 for (int i = 0; i < k.LowerKeys.Count; i++)
                 {
-                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.LowerKeys[i]), password);
-                    k.LowerKeys[i] = output;
+                    k.LowerKeys[i] = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.LowerKeys[i]), password);
                 }
 
                 for (int i = 0; i < k.NumberKeys.Count; i++)
                 {
-                    string output = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.NumberKeys[i]), password);
-                    k.NumberKeys[i] = output;
+                    k.NumberKeys[i] = Utility.EncryptDecrypt(Utility.GetStringFromHex(k.NumberKeys[i]), password);
                 }
             }
         }

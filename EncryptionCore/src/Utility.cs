@@ -54,9 +54,9 @@ namespace EncryptionCore
                     for (int i = 0; i < 26;)
                     {
                         randomIndex = NextRandom(rand, 26);
-                        if (!key.Contains((char)(97 + (byte)randomIndex)))
+                        if (!key.Contains((char)(97 + randomIndex)))
                         {
-                            key += ((char)(97 + (byte)randomIndex)).ToString();
+                            key += ((char)(97 + randomIndex)).ToString();
                             i++;
                         }
                     }
@@ -67,9 +67,9 @@ namespace EncryptionCore
                     for (int i = 0; i < 26;)
                     {
                         randomIndex = NextRandom(rand, 26);
-                        if (!key.Contains((char)(65 + (byte)randomIndex)))
+                        if (!key.Contains((char)(65 + randomIndex)))
                         {
-                            key += ((char)(65 + (byte)randomIndex)).ToString();
+                            key += ((char)(65 + randomIndex)).ToString();
                             i++;
                         }
                     }
@@ -131,36 +131,24 @@ namespace EncryptionCore
 
         public static void WriteToXmlZipFile<T>(string filePath, T objectToWrite) where T : new()
         {
-            try
+            using (var stream = System.IO.File.Create(filePath))
+            using (var zip = new GZipStream(stream, CompressionMode.Compress))
+            using (var writer = new System.IO.StreamWriter(zip))
             {
-                using (var stream = System.IO.File.Create(filePath))
-                using (var zip = new GZipStream(stream, CompressionMode.Compress))
-                using (var writer = new System.IO.StreamWriter(zip))
-                {
-                    XmlSerializer serializer = new XmlSerializer(typeof(T));
-                    serializer.Serialize(writer, objectToWrite);
-                }
-            }
-            finally
-            {
+                XmlSerializer serializer = new XmlSerializer(typeof(T));
+                serializer.Serialize(writer, objectToWrite);
             }
         }
 
         public static T ReadFromXmlZipFile<T>(string filePath) where T : new()
         {
-            try
+            using (var stream = System.IO.File.OpenRead(filePath))
+            using (var zip = new GZipStream(stream, CompressionMode.Decompress, leaveOpen: true))
+            using (var reader = new System.IO.StreamReader(zip))
+            using (var xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
-                using (var stream = System.IO.File.OpenRead(filePath))
-                using (var zip = new GZipStream(stream, CompressionMode.Decompress, leaveOpen: true))
-                using (var reader = new System.IO.StreamReader(zip))
-                using (var xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
-                {
-                    XmlSerializer serializer = new XmlSerializer(typeof(T));
-                    return (T)serializer.Deserialize(xmlReader);
-                }
-            }
-            finally
-            {
+                XmlSerializer serializer = new XmlSerializer(typeof(T));
+                return (T)serializer.Deserialize(xmlReader);
             }
         }
     }
